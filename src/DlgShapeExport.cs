@@ -740,7 +740,7 @@ namespace TorlaTec
             bool bConversieMeegegeven = false;
             try
             {
-                StringBuilder sb = new StringBuilder("Log aangemaakt op: " + String.Format("{0:dd-MM-yyyy HH:mm:ss.fff}", DateTime.Now));
+                StringBuilder sb = new StringBuilder("Log aangemaakt op: " + String.Format("{0:dd-MM-yyyy HH:mm:ss.fff}", DateTime.Now) + Environment.NewLine);
                 sb.AppendLine("        gebruiker: " + WindowsIdentity.GetCurrent().Name);
                 sb.AppendLine("        Peildatum: " + datOnderzoekDatum.Value.ToString("yyyy-MM-dd HH:mm:ss"));
                 sb.AppendLine("          Dataset: " + m_strDataset);
@@ -1021,7 +1021,7 @@ namespace TorlaTec
         {
             bool bMeldingen = false;
             //Logging in memory
-            StringBuilder sb = new StringBuilder("Log aangemaakt op: " + String.Format("{0:dd-MM-yyyy HH:mm:ss.fff}", DateTime.Now));
+            StringBuilder sb = new StringBuilder("Log aangemaakt op: " + String.Format("{0:dd-MM-yyyy HH:mm:ss.fff}", DateTime.Now) + Environment.NewLine);
 
             //1.Controleer of sdo2shp is geïnstalleerd.
             if (!ExistsOnPath("sdo2shp.exe"))

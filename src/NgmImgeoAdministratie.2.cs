@@ -12,7 +12,7 @@ namespace TorlaTec
     /// One row of the object types configured for an administration, read through the shared static
     /// connection held by OraTest.
     /// </summary>
-    public class NgmImgeoAdministratieEntiteit
+    public partial class NgmImgeoAdministratieEntiteit
     {
         public string Dataset { get; private set; }           // select DST.NAAM 
         public string Code { get; private set; }              // select IAO.CODE
@@ -41,7 +41,7 @@ namespace TorlaTec
         /// Returns the object types of one administration ordered by dataset name and code. Query
         /// errors are swallowed, so a failure looks the same as an empty result.
         /// </summary>
-        public static List<NgmImgeoAdministratieEntiteit> GetList(NgmImgeoAdministratie ngmImgeoAdministratie)
+        public static List<NgmImgeoAdministratieEntiteit> GetListObjecttypenPerDataset(NgmImgeoAdministratie ngmImgeoAdministratie)
         {
             List<NgmImgeoAdministratieEntiteit> ngmImgeoAdministratieEntiteiten = new List<NgmImgeoAdministratieEntiteit>();
             string strSQL = "select  DST.NAAM, IAO.CODE, IAO.OMSCHRIJVING, IAO.SOORT, IDO.IDC_LEVEREN "+
@@ -86,7 +86,7 @@ namespace TorlaTec
     /// One distinct dataset of an administration with the schema that owns it, plus a back
     /// reference to the administration it was read for.
     /// </summary>
-    public class NgmImgeoAdministratieDataset
+    public partial class NgmImgeoAdministratieDataset
     {
         public string Naam { get; private set; }         // select DST.NAAM
         public string Schema { get; private set; }       // select SCA.NAAM
@@ -109,7 +109,7 @@ namespace TorlaTec
         /// <summary>
         /// Unlike the object type list, errors here are rethrown to the caller.
         /// </summary>
-        public static List<NgmImgeoAdministratieDataset> GetList(NgmImgeoAdministratie ngmImgeoAdministratie)
+        public static List<NgmImgeoAdministratieDataset> GetListDatasetsMetSchema(NgmImgeoAdministratie ngmImgeoAdministratie)
         {
             List<NgmImgeoAdministratieDataset> ngmImgeoAdministratieDatasets = new List<NgmImgeoAdministratieDataset>();
             string strSQL = "select distinct DST.NAAM, SCA.NAAM, IAD.ID " +        

@@ -9,7 +9,7 @@ namespace TorlaTec
   /// <summary>
   /// Links one dataset to an administration by organisation, application and administration name.
   /// </summary>
-  public class NgmImgeoAdministratieDataset
+  public partial class NgmImgeoAdministratieDataset
   {
     public NgmImgeoAdministratie NgmAdministratie { get; private set; }
     public string organisatie { get; private set; }

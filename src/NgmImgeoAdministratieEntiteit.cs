@@ -10,7 +10,7 @@ namespace TorlaTec
   /// Holds one object type's settings within an administration: selection, layer, precision, output
   /// name and id column.
   /// </summary>
-  public class NgmImgeoAdministratieEntiteit
+  public partial class NgmImgeoAdministratieEntiteit
   {
     public NgmImgeoAdministratie NgmAdministratie { get; private set; }
     public string entiteitnaam { get; private set; }
