@@ -9,6 +9,7 @@ here=$(cd "$(dirname "$0")" && pwd)
 port=${NGDW_PORT:-55432}
 data=${NGDW_DATA:-/tmp/torlatec-ngdw}
 bin=$(ls -d /usr/lib/postgresql/*/bin | sort -V | tail -n 1)
+cd /
 
 als_postgres() {
   if [ "$(id -u)" = 0 ]; then su postgres -s /bin/sh -c "$*"; else sh -c "$*"; fi
