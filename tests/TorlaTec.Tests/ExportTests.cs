@@ -71,7 +71,13 @@ namespace TorlaTec.Tests
         Assert.Equal("BGT_NOORD", datasets.SelectedItem);
         Assert.Equal("IMGEO", dlg.Controls.Find("TextBoxSchemaNaam", true)[0].Text);
         Assert.Equal("BGT Groningen", dlg.Controls.Find("textBoxAdministratie", true)[0].Text);
-        Assert.Equal("NgdW-2026", dlg.Controls.Find("TextBoxWachtwoord", true)[0].Text);
+        Control wachtwoord = dlg.Controls.Find("TextBoxWachtwoord", true)[0];
+        Assert.Equal("NgdW-2026", wachtwoord.Text);
+
+        // The first edit of the stored password keeps only what was typed.
+        wachtwoord.Text = "NgdW-2026x";
+        Assert.Equal("x", wachtwoord.Text);
+        Assert.True(dlg.Controls.Find("checkBoxToonWachtwoord", true)[0].Enabled);
       }
     }
 
