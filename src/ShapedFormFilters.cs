@@ -59,31 +59,21 @@ namespace TorlaTec
 
         private void OnOk(object sender, EventArgs e)
         {
-            for (int i = 0; i < lstEntiteiten.Count; i++)
-            {
-                lstEntiteiten[i].checkStateEntiteit = checkedListBoxObjecttypen.GetItemCheckState(i);
-            }
-            for (int i = 0; i < lstBronhouders.Count; i++)
-            {
-                lstBronhouders[i].checkState = checkedListBoxBronhouders.GetItemCheckState(i);
-            }
-            EntiteitFilter = MaakFilter(lstEntiteiten.Select(x => x.Code), lstEntiteiten.Select(x => x.checkStateEntiteit));
-            BronhouderFilter = MaakFilter(lstBronhouders.Select(x => x.code), lstBronhouders.Select(x => x.checkState));
+            EntiteitFilter = MaakFilter(lstEntiteiten.Select(x => x.Code).ToList(), checkedListBoxObjecttypen);
+            BronhouderFilter = MaakFilter(lstBronhouders.Select(x => x.code).ToList(), checkedListBoxBronhouders);
         }
 
         /// <summary>
         /// Empty when every row is ticked, else the ticked codes in the form that FilterString
         /// reads back, for example IN('WGD','PND').
         /// </summary>
-        static string MaakFilter(IEnumerable<string> codes, IEnumerable<CheckState> checkStates)
+        static string MaakFilter(List<string> codes, CheckedListBox lijst)
         {
-            List<string> aangevinkt = codes.Zip(checkStates, (code, state) => new { code, state })
-                .Where(x => x.state == CheckState.Checked).Select(x => "'" + x.code + "'").ToList();
-            if (aangevinkt.Count == codes.Count())
+            if (lijst.CheckedIndices.Count == codes.Count)
             {
                 return "";
             }
-            return "IN(" + string.Join(",", aangevinkt) + ")";
+            return "IN(" + string.Join(",", lijst.CheckedIndices.Cast<int>().Select(i => "'" + codes[i] + "'")) + ")";
         }
     }
 }

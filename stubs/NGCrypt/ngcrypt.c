@@ -36,14 +36,18 @@ const char *ngcrypt_encrypt_plain_text(const char *password)
 const char *ngcrypt_decrypt_chipper_text(const char *chipper)
 {
     size_t i, n = strlen(chipper);
-    if (n % 2 != 0 || n > 2 * 256) n = 1;
-    for (i = 0; 2 * i + 1 < n; i++)
+    ontsleuteld[0] = '\0';
+    if (n % 2 != 0 || n > 2 * 256) return ontsleuteld;
+    for (i = 0; i < n / 2; i++)
     {
         int hoog = hexwaarde(chipper[2 * i]), laag = hexwaarde(chipper[2 * i + 1]);
-        if (hoog < 0 || laag < 0) break;
+        if (hoog < 0 || laag < 0)
+        {
+            ontsleuteld[0] = '\0';
+            return ontsleuteld;
+        }
         ontsleuteld[i] = (char)((hoog << 4 | laag) ^ (unsigned char)sleutel[i % 4]);
     }
-    if (2 * i != n) i = 0;
-    ontsleuteld[i] = '\0';
+    ontsleuteld[n / 2] = '\0';
     return ontsleuteld;
 }
