@@ -18,6 +18,7 @@ namespace TorlaTec
       memoryAppender = new log4net.Appender.MemoryAppender();
       repository = (log4net.Repository.Hierarchy.Hierarchy) log4net.LogManager.GetRepository();
       repository.Root.AddAppender(memoryAppender);
+      repository.Configured = true;
       memoryAppender.ActivateOptions();
     }
 

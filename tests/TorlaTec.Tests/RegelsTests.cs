@@ -80,6 +80,16 @@ namespace TorlaTec.Tests
     }
 
     [Fact]
+    public void MemoryLoggerVangtMeldingenOp()
+    {
+      MemoryLogger logger = new MemoryLogger();
+      log4net.LogManager.GetLogger(typeof(RegelsTests)).Info("eerste");
+      log4net.LogManager.GetLogger("ander").Warn("tweede");
+      Assert.Equal("eerste" + System.Environment.NewLine + "tweede", logger.GetLog());
+      logger.Close();
+    }
+
+    [Fact]
     public void RegistryGeeftHkcuVoorHklm()
     {
       string sleutel = @"SOFTWARE\CydaNor\TorlaTecTests";
