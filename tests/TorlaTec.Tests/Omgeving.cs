@@ -57,7 +57,7 @@ namespace TorlaTec.Tests
     public static OraTest Verbind()
     {
       OraTest ot = new OraTest();
-      ot.Init(new PassWord().DecryptLogin(Login));
+      ot.Init("ngdw/NgdW-2026@" + Systeem);
       Assert.True(ot.Connect());
       return ot;
     }
