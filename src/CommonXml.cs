@@ -140,14 +140,11 @@ namespace TorlaTec
                         {
                             if (jasAttr.Name == strTag)
                             {
-                                // The position is compared against the child's index among all
-                                // child nodes, not just those with the requested tag. With
-                                // children <b/><a/>, requesting tag "a" only matches at position
-                                // 1.
+                                // The position counts only the children with the requested tag.
                                 if (iPos==iVolgNr)
                                     return jasAttr.OuterXml;
+                                iPos++;
                             }
-                            iPos++;
                         }
                     }
                 }

@@ -54,6 +54,8 @@ namespace TorlaTec
         static bool m_bDatumOk = true;
 
         public OraTest ot;
+
+        static readonly log4net.ILog Logger = log4net.LogManager.GetLogger(typeof(DlgShapeExport));
         
         public DlgShapeExport()
         {
@@ -111,6 +113,12 @@ namespace TorlaTec
             if (iPos != -1)
             {
                 int iPos2 = strLogin.IndexOf("@", 0);
+                if (iPos2 == -1)
+                {
+                    // Login zonder systeem: het systeem blijft leeg.
+                    strLogin += "@";
+                    iPos2 = strLogin.Length - 1;
+                }
 
                 m_strOracleGebruiker = strLogin.Substring(0, iPos);
                 m_strOraclePassword = strLogin.Substring(iPos + 1, iPos2 - iPos - 1);
@@ -431,6 +439,7 @@ namespace TorlaTec
             if (ComboBoxDataset.SelectedItem != null)
             {
                 string strDataset = ComboBoxDataset.SelectedItem.ToString();
+                m_strDataset = strDataset;
                 m_strSchema = SchemaOpzoeken(strDataset);
                 TextBoxSchemaNaam.Text = m_strSchema;
                 m_strAdministratie = AdministratieOpzoeken(strDataset);
@@ -583,17 +592,21 @@ namespace TorlaTec
                 {
                     Directory.SetCurrentDirectory(map);
 
-                    Process P = new Process();
-                    P.StartInfo.FileName = m_strExecutablePath;
-                    P.StartInfo.Arguments = ApplicationArguments;
-                    P.StartInfo.UseShellExecute = false;
-                    P.StartInfo.CreateNoWindow = true;
-                    P.StartInfo.RedirectStandardOutput = true;
-                    P.StartInfo.RedirectStandardError = true;
-                    P.Start();
-                    P.WaitForExit();
-
-                    string output = P.StandardOutput.ReadToEnd() + P.StandardError.ReadToEnd();
+                    using (Process P = new Process())
+                    {
+                        P.StartInfo.FileName = m_strExecutablePath;
+                        P.StartInfo.Arguments = ApplicationArguments;
+                        P.StartInfo.UseShellExecute = false;
+                        P.StartInfo.CreateNoWindow = true;
+                        P.StartInfo.RedirectStandardOutput = true;
+                        P.StartInfo.RedirectStandardError = true;
+                        P.Start();
+                        // Beide uitvoerstromen lezen voordat er gewacht wordt, anders blijft
+                        // sdo2shp staan als een buffer vol is.
+                        System.Threading.Tasks.Task<string> fouten = P.StandardError.ReadToEndAsync();
+                        string output = P.StandardOutput.ReadToEnd() + fouten.Result;
+                        P.WaitForExit();
+                    }
                 }
                 catch (Exception e)
                 {
@@ -770,15 +783,15 @@ namespace TorlaTec
                             }
                             bVraag = false;
                         }
-                    }
-                    try
-                    {
-                        fi.Delete();
-                        sb.AppendLine(" verwijderd: " + fi.Name);
-                    }
-                    catch
-                    {
-                        //ignored;
+                        try
+                        {
+                            fi.Delete();
+                            sb.AppendLine(" verwijderd: " + fi.Name);
+                        }
+                        catch
+                        {
+                            //ignored;
+                        }
                     }
                 }
 
@@ -790,10 +803,13 @@ namespace TorlaTec
                 }
                 catch (Exception)
                 {
+                    // Geen ex.Message: die kan de opdrachtregel met het wachtwoord bevatten.
+                    Logger.Error("De conversie is niet uitgevoerd.");
                 }
             }
             catch (Exception)
             {
+                Logger.Error("De conversie is niet uitgevoerd.");
             }
             finally
             {

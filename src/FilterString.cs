@@ -18,6 +18,7 @@ namespace TorlaTec
     public FilterString(string filter)
     {
       NotIn = false;
+      IsValid = true;
       items = new List<string>();
 
       // A null filter leaves an empty list, which IsInside treats as matching every name.
@@ -37,8 +38,7 @@ namespace TorlaTec
           NotIn = true;
           ++i;
         }
-
-        if (fields[0].Equals("NOT"))
+        else if (fields[0].Equals("NOT"))
         {
           NotIn = true;
           if (fields.Length > 1 && fields[1].Equals("IN"))

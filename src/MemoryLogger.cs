@@ -33,10 +33,11 @@ namespace TorlaTec
     }
 
     /// <summary>
-    /// Closes the appender but leaves it attached to the root logger.
+    /// Detaches the appender from the root logger and closes it.
     /// </summary>
     public void Close()
     {
+      repository.Root.RemoveAppender(memoryAppender);
       memoryAppender.Close();
     }
   }

@@ -39,7 +39,7 @@ namespace TorlaTec
 
         /// <summary>
         /// Returns the object types of one administration ordered by dataset name and code. Query
-        /// errors are swallowed, so a failure looks the same as an empty result.
+        /// errors are rethrown to the caller.
         /// </summary>
         public static List<NgmImgeoAdministratieEntiteit> GetListObjecttypenPerDataset(NgmImgeoAdministratie ngmImgeoAdministratie)
         {
@@ -56,7 +56,7 @@ namespace TorlaTec
             {
                 // OraTest keeps its connection in a static field, so this uses whatever connection
                 // was last opened by Connect; if none is open the command has no connection and
-                // the failure ends in the catch below.
+                // the failure is rethrown by the catch below.
                 cmd.Connection = clsOraTest.GetConnection();
                 cmd.CommandType = CommandType.Text;
                 cmd.Parameters.Add(new OracleParameter("iadId", ngmImgeoAdministratie.Id));
@@ -74,7 +74,7 @@ namespace TorlaTec
                 }
                 catch( Exception )
                 {
-                    // niets doen
+                    throw;
                 }
             }
 
@@ -107,7 +107,7 @@ namespace TorlaTec
 
 
         /// <summary>
-        /// Unlike the object type list, errors here are rethrown to the caller.
+        /// Like the object type list, errors here are rethrown to the caller.
         /// </summary>
         public static List<NgmImgeoAdministratieDataset> GetListDatasetsMetSchema(NgmImgeoAdministratie ngmImgeoAdministratie)
         {

@@ -108,8 +108,8 @@ namespace TorlaTec
     static readonly log4net.ILog Logger = log4net.LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
 
     /// <summary>
-    /// Any error is swallowed and yields an empty list, so a failed query looks the same as a table
-    /// without rows.
+    /// Any error is rethrown to the caller, so a failed query is not taken for a table without
+    /// rows.
     /// </summary>
     public static List<NgmImgeoAdministratie> GetList()
     {
@@ -133,6 +133,7 @@ namespace TorlaTec
         catch (Exception)
         {
           l.Clear();
+          throw;
         }
       }
       return l;

@@ -50,12 +50,14 @@ namespace TorlaTec
                     OphalenMetaData();
                 }
             }
-            catch (Exception)
+            catch (Exception e)
             {
+                m_strLastErrorMessage = e.Message;
                 // When the exception comes from OphalenMetaData the connection is disposed even
                 // though it had opened.
                 con.Dispose();
                 con = null;
+                bRetVal = false;
             }
 
             return bRetVal;
@@ -80,7 +82,7 @@ namespace TorlaTec
 
         /// <summary>
         /// Expects "user/password@server". Without "/" nothing is set, and a "/" with no "@" after
-        /// it makes the password Substring throw. The password ends at the first "@" after the
+        /// it leaves the server empty. The password ends at the first "@" after the
         /// slash, so a password cannot contain "@".
         /// </summary>
         public void Init(string strConnectie)
@@ -91,6 +93,12 @@ namespace TorlaTec
             {
                 m_strUserName = strConnectie.Substring(0, spos);
                 int npos = strConnectie.IndexOf("@", spos + 1);
+                if (npos == -1)
+                {
+                    // Login zonder systeem: het systeem blijft leeg.
+                    strConnectie += "@";
+                    npos = strConnectie.Length - 1;
+                }
                 m_strPasswd = strConnectie.Substring(spos + 1, npos - spos - 1);
                 m_strServer = strConnectie.Substring(npos + 1);
             }

@@ -86,11 +86,14 @@ namespace TorlaTec
                 {
                     rk = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(subkey);
                 }
-                if (rk != null)
+                using (rk)
                 {
-                    rk.SetValue(key_name, value);
-                    rk.Close();
-                    bResult = true;
+                    if (rk != null)
+                    {
+                        rk.SetValue(key_name, value);
+                        rk.Close();
+                        bResult = true;
+                    }
                 }
             }
             catch (Exception ex)
@@ -122,15 +125,18 @@ namespace TorlaTec
                 {
                     rk = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(subkey);
                 }
-                if (rk != null)
+                using (rk)
                 {
-                    rk.SetValue(key_name, value);
-                    bResult = true;
-                    rk.Close();
-                }
-                else
-                {
-                    bResult = SetRegistry(subkey, key_name, value);
+                    if (rk != null)
+                    {
+                        rk.SetValue(key_name, value);
+                        bResult = true;
+                        rk.Close();
+                    }
+                    else
+                    {
+                        bResult = SetRegistry(subkey, key_name, value);
+                    }
                 }
             }
             catch

@@ -13,6 +13,7 @@ namespace TorlaTec.Tests
   {
     public void Dispose()
     {
+      Database.ZetInstelling("PATCH", "2");
       Database.ZetVersie("4.3");
     }
 
@@ -23,6 +24,13 @@ namespace TorlaTec.Tests
       ot.Init("ngdw/fout@" + Database.Systeem);
       Assert.False(ot.Connect());
       Assert.Null(ot.GetConnection());
+
+      // The login is right, but the version data cannot be read.
+      Database.ZetInstelling("PATCH", DBNull.Value);
+      ot.Init("ngdw/NgdW-2026@" + Database.Systeem);
+      Assert.False(ot.Connect());
+      Assert.Null(ot.GetConnection());
+      Database.ZetInstelling("PATCH", "2");
 
       ot = Database.Verbind();
       Assert.Equal(4.3, ot.GetDblVersienummer());
@@ -64,6 +72,10 @@ namespace TorlaTec.Tests
       Assert.Equal(new[] { "BGT_CENTRUM", "BGT_NOORD" }, administratie.NgmDatasetInAdministratieList.Select(d => d.dataset));
       Assert.Equal(new int?[] { 3, null }, administratie.NgmAdministratieEntiteitList.Select(e => e.nauwkeurigheid));
       Assert.Equal(0, new NgmImgeoAdministratie("", "NGdW", "BGT Groningen").Id);
+
+      new OraTest().Close();
+      Assert.ThrowsAny<Exception>(() => NgmImgeoAdministratieEntiteit.GetListObjecttypenPerDataset(administratie));
+      Database.Verbind();
 
       long volgnummer = administratie.Berichtvolgnummer;
       administratie.IncrementBerichtvolgnummer();

@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using System.Diagnostics;
 using System.Linq;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
 
@@ -30,6 +32,7 @@ namespace TorlaTec.Tests
     {
       File.WriteAllText(Path.Combine(map, "wegen_oud_punt.shp"), "");
       File.WriteAllText(Path.Combine(map, "ander_vlak.shp"), "");
+      File.WriteAllText(Path.Combine(map, "wegen_notities.txt"), "");
       string uitvoer;
       Database.Start("-c " + Database.Login + " -d BGT_CENTRUM -u " + map + " -n wegen -t \"20240229 13:45\"" +
         " -f \"IN('WGD','PND')\" -b \"IN('G0014')\"", out uitvoer);
@@ -46,17 +49,44 @@ namespace TorlaTec.Tests
       Assert.DoesNotContain("NgdW-2026", log);
       Assert.False(File.Exists(Path.Combine(map, "wegen_oud_punt.shp")));
       Assert.True(File.Exists(Path.Combine(map, "ander_vlak.shp")));
+      Assert.True(File.Exists(Path.Combine(map, "wegen_notities.txt")));
     }
 
-    [Fact]
-    public void CommandlineMetFoutWachtwoordSchrijftAlleenLog()
+    [Theory]
+    [InlineData("fout", "@" + Database.Systeem, "ngdw/****@" + Database.Systeem)]
+    [InlineData("NgdW-2026", "", "**************")]
+    public void CommandlineMetFouteLoginSchrijftAlleenLog(string wachtwoord, string systeem, string getoond)
     {
-      string login = "ngdw/" + new PassWord().EncryptPassword("fout") + "@" + Database.Systeem;
+      string login = "ngdw/" + new PassWord().EncryptPassword(wachtwoord) + systeem;
       string uitvoer;
       Database.Start("-c " + login + " -d BGT_CENTRUM -u " + map + " -n wegen", out uitvoer);
 
-      Assert.Contains("De login ngdw/****@" + Database.Systeem + " is niet correct.", File.ReadAllText(Path.Combine(map, "wegen.log")));
+      Assert.Contains("De login " + getoond + " is niet correct.", File.ReadAllText(Path.Combine(map, "wegen.log")));
       Assert.False(File.Exists(Path.Combine(map, "wegen.sql")));
+    }
+
+    [Fact]
+    public void ConversieWachtNietOpSdo2shpMetVeelUitvoer()
+    {
+      // A converter that writes more than a pipe holds, found first on the program's search path.
+      string exe = Path.Combine(map, "sdo2shp.exe");
+      File.WriteAllText(exe, "#!/bin/sh\nhead -c 200000 /dev/zero\nhead -c 200000 /dev/zero >&2\n");
+      Process.Start("chmod", "+x " + exe).WaitForExit();
+      string pad = Environment.GetEnvironmentVariable("PATH");
+      using (DlgShapeExport dlg = new DlgShapeExport())
+      {
+        try
+        {
+          Environment.SetEnvironmentVariable("PATH", map + ";" + pad);
+          dlg.SetInstellingen(Database.Login, "BGT_CENTRUM", "", "", "", map, "wegen", true);
+        }
+        finally
+        {
+          Environment.SetEnvironmentVariable("PATH", pad);
+        }
+        Task<bool> conversie = Task.Run(() => dlg.DoConversie(false));
+        Assert.True(conversie.Wait(30000) && conversie.Result);
+      }
     }
 
     [Fact]

@@ -67,15 +67,27 @@ namespace TorlaTec.Tests
     /// </summary>
     public static OraTest ZetVersie(string versie)
     {
-      OraTest ot = Verbind();
+      ZetInstelling("VERSIENUMMER", versie);
+      return Verbind();
+    }
+
+    /// <summary>
+    /// Sets a setting of ngm_systeem over a connection of its own, which works also where OraTest
+    /// cannot connect.
+    /// </summary>
+    public static void ZetInstelling(string naam, object waarde)
+    {
+      using (OracleConnection con = new OracleConnection())
       using (OracleCommand cmd = new OracleCommand())
       {
-        cmd.Connection = ot.GetConnection();
-        cmd.CommandText = "update ngm_systeem.instellingen set waarde=:versie where naam='VERSIENUMMER'";
-        cmd.Parameters.Add("versie", versie);
+        con.ConnectionString = "User Id=ngdw;Password=NgdW-2026;Data Source=" + Systeem;
+        con.Open();
+        cmd.Connection = con;
+        cmd.CommandText = "update ngm_systeem.instellingen set waarde=:waarde where naam=:naam";
+        cmd.Parameters.Add("waarde", waarde);
+        cmd.Parameters.Add("naam", naam);
         cmd.ExecuteNonQuery();
       }
-      return Verbind();
     }
 
     /// <summary>

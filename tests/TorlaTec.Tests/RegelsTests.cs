@@ -14,18 +14,29 @@ namespace TorlaTec.Tests
     public void FilterStringLeestInEnNotInLijsten()
     {
       FilterString inLijst = new FilterString("IN('WGD','PND')");
+      Assert.True(inLijst.IsValid);
       Assert.Equal(new[] { "PND", "WGD" }, inLijst.items);
       Assert.True(inLijst.IsInside("WGD"));
       Assert.False(inLijst.IsInside("BAK"));
 
       FilterString notIn = new FilterString("NOT IN('WGD')");
+      Assert.True(notIn.IsValid);
       Assert.True(notIn.NotIn);
       Assert.False(notIn.IsInside("WGD"));
       Assert.True(notIn.IsInside("BAK"));
 
       Assert.Equal(new[] { "Gemeente A", "IN " }, new FilterString("IN ('Gemeente A')").items);
+      Assert.False(new FilterString("IN ('Gemeente A')").IsValid);
       Assert.True(new FilterString(null).IsInside("BAK"));
       Assert.True(new FilterString("").IsInside("BAK"));
+    }
+
+    [Fact]
+    public void CommonXmlTeltAlleenKinderenMetDeTag()
+    {
+      string xml = "<p><b/><a>1</a><!-- c --><a>2</a></p>";
+      Assert.Equal("<a>1</a>", CommonXml.GetNextTagFromXml(xml, "/p", "a", 0));
+      Assert.Equal("<a>2</a>", CommonXml.GetNextTagFromXml(xml, "/p", "a", 1));
     }
 
     [Fact]
