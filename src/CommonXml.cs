@@ -22,21 +22,21 @@ namespace TorlaTec
                 {
                     doc.LoadXml(Parameters);
 
-                    XmlNode jas = doc.SelectSingleNode(Select);
-                    if (jas != null)
+                    XmlNode node = doc.SelectSingleNode(Select);
+                    if (node != null)
                     {
                         string strX = null;
                         string strY = null;
 
-                        foreach (XmlAttribute jasAttr in jas.Attributes)
+                        foreach (XmlAttribute attribute in node.Attributes)
                         {
-                            if (jasAttr.Name == "x")
+                            if (attribute.Name == "x")
                             {
-                                strX = jasAttr.Value;
+                                strX = attribute.Value;
                             }
-                            else if (jasAttr.Name == "y")
+                            else if (attribute.Name == "y")
                             {
-                                strY = jasAttr.Value;
+                                strY = attribute.Value;
                             }
                         }
                         // Both x and y must be present. If only one is set, the result is (0,0).
@@ -66,17 +66,17 @@ namespace TorlaTec
 
                     // Only direct children of the first node matched by the path are searched, and
                     // the first child with the tag wins.
-                    XmlNode jas = doc.SelectSingleNode(strSelect);
-                    if (jas != null)
+                    XmlNode node = doc.SelectSingleNode(strSelect);
+                    if (node != null)
                     {
-                        foreach (XmlNode jasAttr in jas.ChildNodes)
+                        foreach (XmlNode childNode in node.ChildNodes)
                         {
-                            if (jasAttr.Name == strTag)
+                            if (childNode.Name == strTag)
                             {
                                 // InnerXml returns only the content, without the tag itself. For
                                 // example, <a>5</a> yields "5". Any failure returns an empty
                                 // string.
-                                return jasAttr.InnerXml;
+                                return childNode.InnerXml;
                             }
                         }
                     }
@@ -99,16 +99,16 @@ namespace TorlaTec
                 {
                     doc.LoadXml(strParameters);
 
-                    XmlNode jas = doc.SelectSingleNode(strSelect);
-                    if (jas != null)
+                    XmlNode node = doc.SelectSingleNode(strSelect);
+                    if (node != null)
                     {
-                        foreach (XmlNode jasAttr in jas.ChildNodes)
+                        foreach (XmlNode childNode in node.ChildNodes)
                         {
-                            if (jasAttr.Name == strTag)
+                            if (childNode.Name == strTag)
                             {
                                 // OuterXml keeps the element's own tag and attributes, so the
                                 // result can be parsed again as a fragment.
-                                return jasAttr.OuterXml;
+                                return childNode.OuterXml;
                             }
                         }
                     }
@@ -133,16 +133,16 @@ namespace TorlaTec
                 {
                     doc.LoadXml(strParameters);
 
-                    XmlNode jas = doc.SelectSingleNode(strSelect);
-                    if (jas != null)
+                    XmlNode node = doc.SelectSingleNode(strSelect);
+                    if (node != null)
                     {
-                        foreach (XmlNode jasAttr in jas.ChildNodes)
+                        foreach (XmlNode childNode in node.ChildNodes)
                         {
-                            if (jasAttr.Name == strTag)
+                            if (childNode.Name == strTag)
                             {
                                 // The position counts only the children with the requested tag.
                                 if (iPos==iVolgNr)
-                                    return jasAttr.OuterXml;
+                                    return childNode.OuterXml;
                                 iPos++;
                             }
                         }
