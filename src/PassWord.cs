@@ -41,15 +41,15 @@ namespace TorlaTec
             IntPtr ptrResult = ngcrypt_encrypt_plain_text(strSuffix);
             // The native result is copied into a managed string; the pointer itself is not freed
             // here.
-            string tmp16 = Marshal.PtrToStringAnsi(ptrResult);
+            string strEncrypted = Marshal.PtrToStringAnsi(ptrResult);
 
             if (bFound)
             {
-                strResult = connectUser + tmp16;
+                strResult = connectUser + strEncrypted;
             }
             else
             {
-                strResult = tmp16;
+                strResult = strEncrypted;
             }
             return strResult;
         }
@@ -82,15 +82,15 @@ namespace TorlaTec
                 return csPassWord;
             }
             IntPtr ptrResult = ngcrypt_encrypt_plain_text(strNgrdwPassword);
-            string tmp16 = Marshal.PtrToStringAnsi(ptrResult);
+            string strEncrypted = Marshal.PtrToStringAnsi(ptrResult);
 
             if (bFound)
             {
-                strResult = connectUser + tmp16 + suffix;
+                strResult = connectUser + strEncrypted + suffix;
             }
             else
             {
-                strResult = tmp16;
+                strResult = strEncrypted;
             }
             return strResult;
         }
@@ -104,7 +104,7 @@ namespace TorlaTec
             string strResult;
             string connectUser = string.Empty;
             string suffix = string.Empty;
-            string strNgrdwUser = string.Empty;
+            string strNgrdwPassword = string.Empty;
             bool bFound = false;
             int i = csPassWord.IndexOf(@"/");
             if (i != -1)
@@ -112,29 +112,29 @@ namespace TorlaTec
                 // is SQLPLUS path
                 bFound = true;
                 connectUser = csPassWord.Substring(0, i + 1);
-                strNgrdwUser = csPassWord.Substring(i + 1);
-                int j = strNgrdwUser.IndexOf(@"@");
+                strNgrdwPassword = csPassWord.Substring(i + 1);
+                int j = strNgrdwPassword.IndexOf(@"@");
                 if (j != -1)
                 {
-                    suffix = strNgrdwUser.Substring(j);
-                    strNgrdwUser = strNgrdwUser.Substring(0, j);
+                    suffix = strNgrdwPassword.Substring(j);
+                    strNgrdwPassword = strNgrdwPassword.Substring(0, j);
                 }
             }
             else
             {
-                strNgrdwUser = csPassWord;
+                strNgrdwPassword = csPassWord;
             }
 
-            IntPtr ptrResult = ngcrypt_decrypt_chipper_text(strNgrdwUser);
-            string tmp16 = Marshal.PtrToStringAnsi(ptrResult);
+            IntPtr ptrResult = ngcrypt_decrypt_chipper_text(strNgrdwPassword);
+            string strDecrypted = Marshal.PtrToStringAnsi(ptrResult);
 
             if (bFound)
             {
-                strResult = connectUser + tmp16 + suffix;
+                strResult = connectUser + strDecrypted + suffix;
             }
             else
             {
-                strResult = tmp16;
+                strResult = strDecrypted;
             }
             return strResult;
         }
@@ -166,15 +166,15 @@ namespace TorlaTec
             }
 
             IntPtr ptrResult = ngcrypt_decrypt_chipper_text(strNgrdwPassword);
-            string tmp16 = Marshal.PtrToStringAnsi(ptrResult);
+            string strDecrypted = Marshal.PtrToStringAnsi(ptrResult);
 
             if (bFound)
             {
-                strResult = connectUser + tmp16 + suffix;
+                strResult = connectUser + strDecrypted + suffix;
             }
             else
             {
-                strResult = tmp16;
+                strResult = strDecrypted;
             }
 
             return strResult;
