@@ -109,7 +109,7 @@ namespace TorlaTec
             this.DatumPicker.Name = "DatumPicker";
             this.DatumPicker.Size = new System.Drawing.Size(200, 20);
             this.DatumPicker.TabIndex = 18;
-            this.DatumPicker.ValueChanged += new System.EventHandler(this.OnTimerDateChanged);
+            this.DatumPicker.ValueChanged += new System.EventHandler(this.OnDatumPickerChanged);
             // 
             // TijdPicker
             // 
@@ -119,7 +119,7 @@ namespace TorlaTec
             this.TijdPicker.ShowUpDown = true;
             this.TijdPicker.Size = new System.Drawing.Size(105, 20);
             this.TijdPicker.TabIndex = 19;
-            this.TijdPicker.ValueChanged += new System.EventHandler(this.OnTimerTimeChanged);
+            this.TijdPicker.ValueChanged += new System.EventHandler(this.OnTijdPickerChanged);
             // 
             // label5
             // 
@@ -236,7 +236,7 @@ namespace TorlaTec
             this.ButtonOk.TabIndex = 31;
             this.ButtonOk.Text = "Afsluiten";
             this.ButtonOk.UseVisualStyleBackColor = true;
-            this.ButtonOk.Click += new System.EventHandler(this.Form_FormClosed);
+            this.ButtonOk.Click += new System.EventHandler(this.OnAfsluiten);
             // 
             // ButtonUitvoeren
             // 

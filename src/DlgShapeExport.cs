@@ -325,7 +325,7 @@ namespace TorlaTec
             m_bInit = false;
         }
 
-        private void Form_FormClosed(object sender, EventArgs e)
+        private void OnAfsluiten(object sender, EventArgs e)
         {
             CloseOracleConnection();
             this.DialogResult = DialogResult.OK;
@@ -523,7 +523,7 @@ namespace TorlaTec
             }
             ControleerUitvoerenButton();
         }
-        private void OnTimerTimeChanged(object sender, EventArgs e)
+        private void OnTijdPickerChanged(object sender, EventArgs e)
         {
             if (m_iDateChanging > 0)
             {
@@ -532,7 +532,7 @@ namespace TorlaTec
             }
         }
 
-        private void OnTimerDateChanged(object sender, EventArgs e)
+        private void OnDatumPickerChanged(object sender, EventArgs e)
         {
             if (m_iDateChanging > 0)
             {
@@ -624,17 +624,17 @@ namespace TorlaTec
         }
 		public void LogHeader(StringBuilder sb)
 		{
-			if (!st_bExist)
+			if (!st_bLogHeaderGeschreven)
 			{	
 				sb.AppendLine("De conversie kan niet worden uitgevoerd.");
 				sb.AppendLine("");
-				st_bExist = true;
+				st_bLogHeaderGeschreven = true;
 			}
 		}
-        private static bool st_bExist = false;
+        private static bool st_bLogHeaderGeschreven = false;
         public bool DoConversie(bool bShowMessages)
         {
-            if (m_strlogFile.Length == 0 || !PathDontExist(m_strlogFile))
+            if (m_strlogFile.Length == 0 || !MapBestaat(m_strlogFile))
             {
                 if (m_strBaseName.Length > 0 && m_strExportMap.Length > 0)
                 {
@@ -739,16 +739,16 @@ namespace TorlaTec
                               "\r\n AND T.IOR_ID_WAS IS NULL" +
                               "{2};";
 
-            string strLogFile = Path.Combine(m_strExportMap, m_strBaseName + ".sql");
+            string strSqlFile = Path.Combine(m_strExportMap, m_strBaseName + ".sql");
             {
-                using (var writer = new StreamWriter(strLogFile))
+                using (var writer = new StreamWriter(strSqlFile))
                 {
                     string strSQL = string.Format(strSQLInvoer, strSchema, datOnderzoekDatum.Value.ToString("yyyyMMdd HHmmss"), strWhereClause);
                     writer.WriteLine(strSQL);
                     writer.Flush();
                 }
             }
-            string strApplicationArguments = string.Format(@"-c{0} -v -L ""{1}"" -o ""{2}"" ""{3}""", m_strOracleGebruiker + "/" + m_strOraclePassword + "@" + m_strOracleSysteem, m_strlogFile, m_strBaseName, strLogFile);
+            string strApplicationArguments = string.Format(@"-c{0} -v -L ""{1}"" -o ""{2}"" ""{3}""", m_strOracleGebruiker + "/" + m_strOraclePassword + "@" + m_strOracleSysteem, m_strlogFile, m_strBaseName, strSqlFile);
 
             bool bConversieMeegegeven = false;
             try
@@ -1107,7 +1107,7 @@ namespace TorlaTec
             return !bMeldingen;
         }
 
-        public bool PathDontExist(string strFile)
+        public bool MapBestaat(string strFile)
         {
             bool bDirExists = false;
             if (strFile.Length > 0)
