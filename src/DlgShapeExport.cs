@@ -400,11 +400,9 @@ namespace TorlaTec
             //Huidige gegevens bewaren.
             string strKeyPath = "HKEY_CURRENT_USER\\" + m_strKey;
             string strKey = "ShapeExportMap";
-            string strValue = TextBoxUitvoerMap.Text;
-            Microsoft.Win32.Registry.SetValue(strKeyPath, strKey, strValue, RegistryValueKind.String);
+            Microsoft.Win32.Registry.SetValue(strKeyPath, strKey, TextBoxUitvoerMap.Text, RegistryValueKind.String);
             strKey = "ShapeExportNaam";
-            string strValue2 = TextBoxShapeBasisNaam.Text;
-            Microsoft.Win32.Registry.SetValue(strKeyPath, strKey, strValue2, RegistryValueKind.String);
+            Microsoft.Win32.Registry.SetValue(strKeyPath, strKey, TextBoxShapeBasisNaam.Text, RegistryValueKind.String);
             strKey = "ShapeExportLogin";
 
             string strLogin = this.TextBoxOracleConnectie.Text;
@@ -415,8 +413,7 @@ namespace TorlaTec
             string strOracleConnection = strLogin + "/" + strPassword + "@" + strSystem;
             Microsoft.Win32.Registry.SetValue(strKeyPath, strKey, strOracleConnection, RegistryValueKind.String);
             strKey = "ShapeExportDatasetNaam";
-            string strValue3 = ComboBoxDataset.SelectedItem.ToString();
-            Microsoft.Win32.Registry.SetValue(strKeyPath, strKey, strValue3, RegistryValueKind.String);
+            Microsoft.Win32.Registry.SetValue(strKeyPath, strKey, ComboBoxDataset.SelectedItem.ToString(), RegistryValueKind.String);
             //Velden uit het form in variabelen bewaren.
             m_strExportMap = TextBoxUitvoerMap.Text;
             m_strBaseName = TextBoxShapeBasisNaam.Text;
@@ -664,7 +661,7 @@ namespace TorlaTec
                 return false;
             }
 
-            DateTime? datOnderzoekDatum = new DateTime(m_iCurYear, m_iCurMonth, m_iCurDay, m_iCurHour, m_iCurMin, m_iCurSec);
+            DateTime datOnderzoekDatum = new DateTime(m_iCurYear, m_iCurMonth, m_iCurDay, m_iCurHour, m_iCurMin, m_iCurSec);
 
             string strWhereClause="";
 
@@ -743,7 +740,7 @@ namespace TorlaTec
             {
                 using (var writer = new StreamWriter(strSqlFile))
                 {
-                    string strSQL = string.Format(strSQLInvoer, strSchema, datOnderzoekDatum.Value.ToString("yyyyMMdd HHmmss"), strWhereClause);
+                    string strSQL = string.Format(strSQLInvoer, strSchema, datOnderzoekDatum.ToString("yyyyMMdd HHmmss"), strWhereClause);
                     writer.WriteLine(strSQL);
                     writer.Flush();
                 }
@@ -755,7 +752,7 @@ namespace TorlaTec
             {
                 StringBuilder sb = new StringBuilder("Log aangemaakt op: " + String.Format("{0:dd-MM-yyyy HH:mm:ss.fff}", DateTime.Now) + Environment.NewLine);
                 sb.AppendLine("        gebruiker: " + WindowsIdentity.GetCurrent().Name);
-                sb.AppendLine("        Peildatum: " + datOnderzoekDatum.Value.ToString("yyyy-MM-dd HH:mm:ss"));
+                sb.AppendLine("        Peildatum: " + datOnderzoekDatum.ToString("yyyy-MM-dd HH:mm:ss"));
                 sb.AppendLine("          Dataset: " + m_strDataset);
                 sb.AppendLine("           Schema: " + m_strSchema);
                 if (m_bCommandLine)
