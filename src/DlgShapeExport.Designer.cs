@@ -83,7 +83,7 @@ namespace TorlaTec
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(92, 13);
             this.label1.TabIndex = 1;
-            this.label1.Text = "IxvaRix Gebruiker:";
+            this.label1.Text = "Oracle Gebruiker:";
             // 
             // label3
             // 
