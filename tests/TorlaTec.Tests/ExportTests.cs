@@ -9,8 +9,8 @@ using Xunit;
 namespace TorlaTec.Tests
 {
   /// <summary>
-  /// The export on the command line (job 2), the window's connection (job 3) and the checks of
-  /// the export's settings.
+  /// The export on the command line, the window's connection and the checks of the export's
+  /// settings.
   /// </summary>
   [Collection("NGdW")]
   public class ExportTests : IDisposable

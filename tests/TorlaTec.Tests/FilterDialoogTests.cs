@@ -6,7 +6,7 @@ using Xunit;
 namespace TorlaTec.Tests
 {
   /// <summary>
-  /// The filter dialog (job 4): its rows, the filters that OK writes and the ticks they give back.
+  /// The filter dialog: its rows, the filters that OK writes and the ticks they give back.
   /// </summary>
   [Collection("NGdW")]
   public class FilterDialoogTests

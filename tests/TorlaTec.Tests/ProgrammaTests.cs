@@ -4,7 +4,7 @@ using Xunit;
 namespace TorlaTec.Tests
 {
   /// <summary>
-  /// The command line's help, version and wrong items (job 1), and the COM class (job 6).
+  /// The command line's help, version and wrong items, and the COM class.
   /// </summary>
   [Collection("NGdW")]
   public class ProgrammaTests
