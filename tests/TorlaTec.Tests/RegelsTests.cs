@@ -5,7 +5,7 @@ using Xunit;
 namespace TorlaTec.Tests
 {
   /// <summary>
-  /// The rules the jobs rest on that need no database: filters, the login's password, the type
+  /// The rules of the program that need no database: filters, the login's password, the type
   /// table and counters of ImgeoWriter, and the registry.
   /// </summary>
   public class RegelsTests
