@@ -948,9 +948,9 @@ namespace TorlaTec
             {
                 m_lstAllAdministraties.Add(strAdmin);
             }
-            foreach (string strMelding in lstDatasets)
+            foreach (string strDatasetRegel in lstDatasets)
             {
-                string strDataset = strMelding;
+                string strDataset = strDatasetRegel;
                 int iPos = strDataset.IndexOf("|", 0);
                 if (iPos != -1)
                 {
